@@ -423,4 +423,64 @@ namespace SerialTool
         PWRON_CH15,
         PWRON_CH16,
     }
+
+    //以下索引与上面的枚举同值, 供各界面使用
+    public enum OtherOperationTable
+    {
+        P_SLIENCE_CTRL = CommonBaseInfo_Enum.SOUND_OPTION,
+        P_LOWPWRSOUND_TIME = CommonBaseInfo_Enum.LOWPWR_SOUND_TIMES,
+        P_UGSOUND_TIME = CommonBaseInfo_Enum.UG_SOUND_TIMES,
+        P_LED_CTRL = CommonBaseInfo_Enum.LED_OPTION,
+        P_BACKLIGHT = CommonBaseInfo_Enum.BACK_LIGHT_TIMES,
+    }
+
+    public enum DebugDig
+    {
+        OOBE_HI_LOW = DebugDMRInfo_Enum.DIGITAL_OOBE_SET,
+        Digital_DMR_MOD = DebugDMRInfo_Enum.Digital_ModGain,
+        Digital_DMR_DEMOD = DebugDMRInfo_Enum.Digital_DemodGain,
+        Digital_SPEEK = DebugDMRInfo_Enum.Digital_SpeakGain,
+        Digital_MIC = DebugDMRInfo_Enum.Digital_MicGain,
+        Codec_LEFT_GAIN = DebugDMRInfo_Enum.Codec_ModLeftGain,
+        Codec_RIGHT_GAIN = DebugDMRInfo_Enum.Codec_ModRightGain,
+        Codec_DEMOD_GAIN = DebugDMRInfo_Enum.Codec_DemodGain,
+        Codec_SPEAK_GAIN = DebugDMRInfo_Enum.Codec_SpeakGain,
+        Codec_MIC_GAIN = DebugDMRInfo_Enum.Codec_MicGain,
+        Codec_MIC_AGC_GAIN = DebugDMRInfo_Enum.Codec_MicAGCGain,
+        RF_TIMING = DebugDMRInfo_Enum.DMR_Offset,
+        DMR_VERIFY_NUM = DebugDMRInfo_Enum.DMR_VerifyNum,
+    }
+
+    public enum DigChParaIndex
+    {
+        CHANNELNAME = DigParaCH_Enum.CH_ALIAS,
+        RXGROUPLIST = DigParaCH_Enum.GROUPLIST_NUM,
+        SCAN = DigParaCH_Enum.ScanList_NUM,
+    }
+
+    public enum AnalogChParaIndex
+    {
+        CHANNELNAME = AalogParaCH_Enum.CH_ALIAS,
+        SCAN = AalogParaCH_Enum.ScanList_NUM,
+    }
+
+    public enum MiscChParaIndex
+    {
+        CHANNELNAME = MiscCHParaCH_Enum.CH_ALIAS,
+    }
+
+    public enum ZoneParaIndex
+    {
+        ZONENAME = CommonZone_Enum.ZONE_ALIAS,
+    }
+
+    public enum RxGroupListParaIndex
+    {
+        NAME = CommonRxGroupList_Enum.RXGROUPLIST_ALIAS,
+    }
+
+    public enum ScanListParaIndex
+    {
+        NAME = CommonScanList_Enum.SCANLIST_ALIAS,
+    }
 }

@@ -516,7 +516,7 @@ namespace SerialTool
         }
 
 
-        private void AddItemToData(string type, string itemText)
+        internal void AddItemToData(string type, string itemText)
         {
             byte[] array;
 
