@@ -434,9 +434,8 @@ namespace SerialTool
                 switch ((string)band.Items[index].Tag)
                 {
                     case "DigCh":
-                        // This buffer is replaced by the encoded text on the next line, so the
-                        // stored name is only as long as its encoded bytes. Unlike add and copy,
-                        // rename stores no length prefix.
+                        // This buffer is replaced by the encoded text on the next line, and
+                        // NameField stores it in the length-prefixed layout of add and copy.
                         textarry = new byte[(int)Cps.DigChParaLenTable[(byte)DigChParaIndex.CHANNELNAME]];
                         if (Cps.CODE_TYPE)
                         {
@@ -446,7 +445,7 @@ namespace SerialTool
                         {
                             textarry = Encoding.Default.GetBytes(newText);
                         }
-                        Cps.RadioDigChInfoList[index][(byte)DigChParaIndex.CHANNELNAME] = textarry;
+                        Cps.RadioDigChInfoList[index][(byte)DigChParaIndex.CHANNELNAME] = NameField(textarry);
                         break;
                     case "AnaCh":
                         textarry = new byte[(int)Cps.AnalogChParaLenTable[(byte)AnalogChParaIndex.CHANNELNAME]];
@@ -458,7 +457,7 @@ namespace SerialTool
                         {
                             textarry = Encoding.Default.GetBytes(newText);
                         }
-                        Cps.RadioAnalogChInfoList[index][(byte)AnalogChParaIndex.CHANNELNAME] = textarry;
+                        Cps.RadioAnalogChInfoList[index][(byte)AnalogChParaIndex.CHANNELNAME] = NameField(textarry);
                         break;
                     case "MiscCh":
                         textarry = new byte[(int)Cps.MiscChParaLenTable[(byte)MiscChParaIndex.CHANNELNAME]];
@@ -470,7 +469,7 @@ namespace SerialTool
                         {
                             textarry = Encoding.Default.GetBytes(newText);
                         }
-                        Cps.RadioMiscChInfoList[index][(byte)MiscChParaIndex.CHANNELNAME] = textarry;
+                        Cps.RadioMiscChInfoList[index][(byte)MiscChParaIndex.CHANNELNAME] = NameField(textarry);
                         break;
                     case "Zone":
                         // Zones size their placeholder from the analog channel-name length. It is
@@ -484,7 +483,7 @@ namespace SerialTool
                         {
                             textarry = Encoding.Default.GetBytes(newText);
                         }
-                        Cps.CommonZoneList[index][(byte)ZoneParaIndex.ZONENAME] = textarry;
+                        Cps.CommonZoneList[index][(byte)ZoneParaIndex.ZONENAME] = NameField(textarry);
                         break;
                     case "ReceiveGroup":
                         textarry = new byte[(int)Cps.CommonRxGroupListLenTable[(byte)RxGroupListParaIndex.NAME]];
@@ -496,7 +495,7 @@ namespace SerialTool
                         {
                             textarry = Encoding.Default.GetBytes(newText);
                         }
-                        Cps.CommonRxGroupList[index][(byte)RxGroupListParaIndex.NAME] = textarry;
+                        Cps.CommonRxGroupList[index][(byte)RxGroupListParaIndex.NAME] = NameField(textarry);
                         break;
                     case "ScanGroup":
                         textarry = new byte[(int)Cps.CommonScanListLenTable[(byte)ScanListParaIndex.NAME]];
@@ -508,13 +507,24 @@ namespace SerialTool
                         {
                             textarry = Encoding.Default.GetBytes(newText);
                         }
-                        Cps.CommonScanList[index][(byte)ScanListParaIndex.NAME] = textarry;
+                        Cps.CommonScanList[index][(byte)ScanListParaIndex.NAME] = NameField(textarry);
                         break;
                 }
                 ReflashContact((string)band.Items[index].Tag);
             }
         }
 
+
+        /// <summary>
+        /// The name field as AddItemToData lays it out: a length byte, then the encoded text.
+        /// </summary>
+        private static byte[] NameField(byte[] text)
+        {
+            byte[] bytes = new byte[(int)Cps.DigChParaLenTable[0]];
+            bytes[0] = (byte)text.Length;
+            Array.Copy(text, 0, bytes, 1, text.Length);
+            return bytes;
+        }
 
         internal void AddItemToData(string type, string itemText)
         {
