@@ -72,7 +72,7 @@ namespace SerialTool.Tests
 
         public static OutlookBarBand Band(Main main, string tag)
         {
-            return Bar(main).Bands.First(b => b.Tag.ToString() == tag);
+            return Bar(main).Bands.First(b => b.Items.Any(i => (string)i.Tag == tag));
         }
 
         /// <summary>
