@@ -41,7 +41,6 @@ namespace SerialTool
             this.languageMenuItem.DropDownItems.Add("English", null, (sender, e) => ChangeLanguage("English"));
             this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.passwordMenuItem, this.languageMenuItem });
             this.dockPanel.Dock = DockStyle.Fill;
-            this.dockPanel.DocumentStyle = DocumentStyle.DockingWindow;
             this.ClientSize = new Size(1200, 740);
             this.Controls.Add(this.dockPanel);
             this.Controls.Add(this.menuStrip1);
