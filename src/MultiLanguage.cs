@@ -22,8 +22,6 @@ namespace SerialTool
             for (int i = 1; i < rows.Length; i++)
             {
                 string[] texts = rows[i].Split('\t');
-                if (texts.Length <= column)
-                    continue;
                 // Every language's text is a key, so texts already switched can be switched again.
                 foreach (string text in texts)
                 {
