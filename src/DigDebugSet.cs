@@ -248,6 +248,7 @@ namespace SerialTool
             // diggebug_codecmicgain
             // 
             this.diggebug_codecmicgain.Location = new System.Drawing.Point(150, 173);
+            this.diggebug_codecmicgain.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             this.diggebug_codecmicgain.Name = "diggebug_codecmicgain";
             this.diggebug_codecmicgain.Size = new System.Drawing.Size(120, 23);
             this.diggebug_codecmicgain.TabIndex = 18;

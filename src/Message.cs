@@ -154,7 +154,7 @@ namespace SerialTool
                 {
                     info.Add(new Dictionary<byte, byte[]>());
                 }
-                string msg = dataGridView1.Rows[j].Cells[0].Value.ToString();
+                string msg = Convert.ToString(dataGridView1.Rows[j].Cells[0].Value);
                 byte[] data;
                 if (Cps.CODE_TYPE)
                 {

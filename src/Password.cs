@@ -352,8 +352,8 @@ namespace SerialTool
                 newcmd = _device.FW_WRITE(newdata);
 
                 // Success requires reply byte 6 to be 0xfa and byte 7 to be 0. Anything else,
-                // including no reply, shows the COM error.
-                if (newcmd != null && newcmd[6] == 0xfa && newcmd[7] == 0)
+                // including no reply or a shorter one, shows the COM error.
+                if (newcmd != null && newcmd.Length >= 8 && newcmd[6] == 0xfa && newcmd[7] == 0)
                 {
                     MessageBox.Show((string)MultiLanguage.multiStrings["密码修改成功"]);
                 }

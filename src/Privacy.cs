@@ -147,7 +147,7 @@ namespace SerialTool
         private void button2_Click(object sender, EventArgs e)
         {
             int rdata = dataGridView1.Rows.Count + 1;
-            if (rdata > Cps.Callidlist_max_leng)
+            if (rdata > Cps.Privacylist_max_leng)
             {
                 System.Windows.Forms.MessageBox.Show(MultiLanguage.multiStrings["已经达到最大长度限制了"].ToString()); 
             }
@@ -159,7 +159,7 @@ namespace SerialTool
                 dr.Cells[1].Value = "0000000001";
                 dr.Cells[2].Value = "0000000000000000000000000000000000000000000000000000000000000001";
 
-                int i = this.dataGridView1.CurrentRow.Index;
+                int i = this.dataGridView1.CurrentRow == null ? 0 : this.dataGridView1.CurrentRow.Index;
                 dataGridView1.Rows.Insert(i, dr);
                 setRowHead();
 
@@ -169,12 +169,12 @@ namespace SerialTool
         private void button3_Click(object sender, EventArgs e)
         {
             int rdata = dataGridView1.Rows.Count;
-            int s = dataGridView1.CurrentRow.Index;
             // At least one key row is always kept; with one row or none, Delete does nothing.
             if (rdata <= 1)
             {
                 return;
             }
+            int s = dataGridView1.CurrentRow.Index;
             dataGridView1.Rows.RemoveAt(dataGridView1.CurrentRow.Index);
             setRowHead();
 
@@ -344,15 +344,15 @@ namespace SerialTool
             {
                 // After an edit, the cell is normalized through a pack and unpack round trip:
                 // padded to full length and shown in lowercase. "A" becomes "000a".
-                dataGridView1.Rows[index].Cells[0].Value = BytesIDToString(StrIDToBytes(dataGridView1.Rows[index].Cells[0].Value.ToString(), 4), 4);
+                dataGridView1.Rows[index].Cells[0].Value = BytesIDToString(StrIDToBytes(Convert.ToString(dataGridView1.Rows[index].Cells[0].Value), 4), 4);
             }
             else if (dataGridView1.CurrentCell.ColumnIndex == 1)
             {
-                dataGridView1.Rows[index].Cells[1].Value = BytesIDToString(StrIDToBytes(dataGridView1.Rows[index].Cells[1].Value.ToString(), 10), 10);
+                dataGridView1.Rows[index].Cells[1].Value = BytesIDToString(StrIDToBytes(Convert.ToString(dataGridView1.Rows[index].Cells[1].Value), 10), 10);
             }
             else if (dataGridView1.CurrentCell.ColumnIndex == 2)
             {
-                dataGridView1.Rows[index].Cells[2].Value = BytesIDToString(StrIDToBytes(dataGridView1.Rows[index].Cells[2].Value.ToString(), 64), 64);
+                dataGridView1.Rows[index].Cells[2].Value = BytesIDToString(StrIDToBytes(Convert.ToString(dataGridView1.Rows[index].Cells[2].Value), 64), 64);
             }
         }
 
@@ -400,8 +400,9 @@ namespace SerialTool
 
         private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            // The handler is attached each time an editor is shown. Because the editing control is
-            // reused, it can end up attached more than once.
+            // The handler is attached each time an editor is shown. The editing control is reused,
+            // so it is detached first to stay attached once.
+            e.Control.KeyPress -= new KeyPressEventHandler(TextBoxDec_KeyPress);
             e.Control.KeyPress += new KeyPressEventHandler(TextBoxDec_KeyPress);
         }
     }

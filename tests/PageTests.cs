@@ -52,7 +52,9 @@ namespace SerialTool.Tests
             {
                 Cps.SU = true;
                 Cps.DebugDigInfo_uvf[(byte)DebugDMRInfo_Enum.DIGITAL_OOBE_SET] = new byte[] { 0x12, 0x34, 0x00, 0xff };
+                Cps.DebugDigInfo_uvf[(byte)DebugDMRInfo_Enum.Codec_MicGain] = new byte[] { 200 };
                 var page = Ui.OpenItem(main, "DigDebugSet", 4);
+                Assert.Equal(200, Ui.Field<NumericUpDown>(page, "diggebug_codecmicgain").Value);
                 NumericUpDown hi = Ui.Field<NumericUpDown>(page, "diggebug_digoobehi");
                 Assert.Equal(0x1234, hi.Value);
                 Assert.Equal(0xff, Ui.Field<NumericUpDown>(page, "diggebug_digoobelow").Value);
