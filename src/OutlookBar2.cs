@@ -516,13 +516,13 @@ namespace SerialTool
 
 
         /// <summary>
-        /// The name field as AddItemToData lays it out: a length byte, then the encoded text.
+        /// The name field of every record type: a length byte, then the encoded text.
         /// </summary>
         private static byte[] NameField(byte[] text)
         {
             byte[] bytes = new byte[(int)Cps.DigChParaLenTable[0]];
             bytes[0] = (byte)text.Length;
-            Array.Copy(text, 0, bytes, 1, text.Length);
+            for (int i = 0; i < text.Length; i++) bytes[i + 1] = text[i];
             return bytes;
         }
 
@@ -542,9 +542,7 @@ namespace SerialTool
             // The name field is a length byte followed by the encoded text. Its size comes from
             // DigChParaLenTable[0] for every record type. Text longer than that size minus one
             // byte overflows the array, and the length byte wraps around above 255 bytes.
-            byte[] bytes = new byte[(int)Cps.DigChParaLenTable[0]];
-            bytes[0] = (byte)array.Length;
-            for (int i = 0; i < array.Length; i++) bytes[i + 1] = array[i];
+            byte[] bytes = NameField(array);
 
             switch (type)
             {
@@ -605,9 +603,7 @@ namespace SerialTool
 
             // The name field uses the same length-prefixed layout as in AddItemToData. Its size
             // again comes from the digital-channel table for all record types.
-            byte[] bytes = new byte[(int)Cps.DigChParaLenTable[0]];
-            bytes[0] = (byte)array.Length;
-            for (int i = 0; i < array.Length; i++) bytes[i + 1] = array[i];
+            byte[] bytes = NameField(array);
 
             switch (type)
             {
