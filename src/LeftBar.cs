@@ -192,9 +192,9 @@ namespace SerialTool
                 outlookBar1.Bands[num].Items.Clear();
                 for (int i = 0; i < Cps.CommonZoneList.Count; i++)
                 {
-                    // Records without entry 0 get no item, but i still counts them, so TabIndex
+                    // Records without a name get no item, but i still counts them, so TabIndex
                     // stays the index into the list.
-                    if (Cps.CommonZoneList[i].TryGetValue(0, out tmp))
+                    if (Cps.CommonZoneList[i].TryGetValue((byte)ZoneParaIndex.ZONENAME, out tmp))
                     {
                         str = ByteArrayToString(tmp);
                         AddBandItem(num, "Zone", str, i);
@@ -209,7 +209,7 @@ namespace SerialTool
                 outlookBar1.Bands[num].Items.Clear();
                 for (int i = 0; i < Cps.RadioDigChInfoList.Count; i++)
                 {
-                    if (Cps.RadioDigChInfoList[i].TryGetValue(0, out tmp))
+                    if (Cps.RadioDigChInfoList[i].TryGetValue((byte)DigChParaIndex.CHANNELNAME, out tmp))
                     {
                         str = ByteArrayToString(tmp);
                         AddBandItem(num, "DigCh", str, i);
@@ -224,7 +224,7 @@ namespace SerialTool
                 outlookBar1.Bands[num].Items.Clear();
                 for (int i = 0; i < Cps.RadioAnalogChInfoList.Count; i++)
                 {
-                    if (Cps.RadioAnalogChInfoList[i].TryGetValue(0, out tmp))
+                    if (Cps.RadioAnalogChInfoList[i].TryGetValue((byte)AnalogChParaIndex.CHANNELNAME, out tmp))
                     {
                         str = ByteArrayToString(tmp);
                         AddBandItem(num, "AnaCh", str, i);
@@ -239,7 +239,7 @@ namespace SerialTool
                 outlookBar1.Bands[num].Items.Clear();
                 for (int i = 0; i < Cps.RadioMiscChInfoList.Count; i++)
                 {
-                    if (Cps.RadioMiscChInfoList[i].TryGetValue(0, out tmp))
+                    if (Cps.RadioMiscChInfoList[i].TryGetValue((byte)MiscChParaIndex.CHANNELNAME, out tmp))
                     {
                         str = ByteArrayToString(tmp);
                         AddBandItem(num, "MiscCh", str, i);
@@ -253,7 +253,7 @@ namespace SerialTool
                 outlookBar1.Bands[num].Items.Clear();
                 for (int i = 0; i < Cps.CommonScanList.Count; i++)
                 {
-                    if (Cps.CommonScanList[i].TryGetValue(0, out tmp))
+                    if (Cps.CommonScanList[i].TryGetValue((byte)ScanListParaIndex.NAME, out tmp))
                     {
                         str = ByteArrayToString(tmp);
                         AddBandItem(num, "ScanGroup", str, i);
@@ -268,7 +268,7 @@ namespace SerialTool
                 outlookBar1.Bands[num].Items.Clear();
                 for (int i = 0; i < Cps.CommonRxGroupList.Count; i++)
                 {
-                    if (Cps.CommonRxGroupList[i].TryGetValue(0, out tmp))
+                    if (Cps.CommonRxGroupList[i].TryGetValue((byte)RxGroupListParaIndex.NAME, out tmp))
                     {
                         str = ByteArrayToString(tmp);
                         AddBandItem(num, "ReceiveGroup", str, i);

@@ -61,9 +61,9 @@ namespace SerialTool
             {
                 byte[] b = new byte[0];
                 bool ret = false;
-                // Table 30 of CommonBaseInfo holds five 3-byte entries, and byte 2 of each is a
-                // message row index; these indices must follow the row removal below.
-                ret = Cps.CommonBaseInfo.TryGetValue(30, out b);
+                // The QUICK_CALL entry of CommonBaseInfo holds five 3-byte entries, and byte 2 of
+                // each is a message row index; these indices must follow the row removal below.
+                ret = Cps.CommonBaseInfo.TryGetValue((byte)CommonBaseInfo_Enum.QUICK_CALL, out b);
                 if (ret)
                 {
                     for (int i = 0; i < 5; i++)
@@ -80,16 +80,16 @@ namespace SerialTool
                             b[2 + 3 * i]--;
                         }
                     }
-                    if (Cps.CommonBaseInfo.ContainsKey(30))
+                    if (Cps.CommonBaseInfo.ContainsKey((byte)CommonBaseInfo_Enum.QUICK_CALL))
                     {
-                        Cps.CommonBaseInfo.Remove(30);
+                        Cps.CommonBaseInfo.Remove((byte)CommonBaseInfo_Enum.QUICK_CALL);
                     }
-                    // The modified array goes back under key 30 through Remove then Add, because
+                    // The modified array goes back under QUICK_CALL through Remove then Add, because
                     // Add throws on a duplicate key.
-                    Cps.CommonBaseInfo.Add(30, b);
+                    Cps.CommonBaseInfo.Add((byte)CommonBaseInfo_Enum.QUICK_CALL, b);
                 }
             }
-            // The row is removed only after table 30 is adjusted, because the adjustment reads
+            // The row is removed only after QUICK_CALL is adjusted, because the adjustment reads
             // CurrentRow.Index before the removal changes it.
             dataGridView1.Rows.RemoveAt(dataGridView1.CurrentRow.Index);
         }
@@ -167,26 +167,26 @@ namespace SerialTool
                     data = System.Text.Encoding.Default.GetBytes(msg);
                 }
                  
-                // The text field has the fixed length CommonMSGLenTable[1] and is zero-padded past
+                // The text field has the fixed length of MSG_INFO and is zero-padded past
                 // the encoded bytes. Text that encodes longer than the field throws here.
-                byte[] b = new byte[Cps.CommonMSGLenTable[1]];
+                byte[] b = new byte[Cps.CommonMSGLenTable[(int)CommonMSGList_Enum.MSG_INFO]];
                 int i = 0;
                 for ( ; i < data.Length; i++) b[i] = data[i];
-                if (info[j].ContainsKey(1))
+                if (info[j].ContainsKey((byte)CommonMSGList_Enum.MSG_INFO))
                 {
-                    info[j].Remove(1);
+                    info[j].Remove((byte)CommonMSGList_Enum.MSG_INFO);
                 }
-                info[j].Add(1, b);
+                info[j].Add((byte)CommonMSGList_Enum.MSG_INFO, b);
 
-                byte[] b1 = new byte[Cps.CommonMSGLenTable[0]];
-                // Key 0 stores the encoded byte length, not the character count. In UTF-16, "Hi"
+                byte[] b1 = new byte[Cps.CommonMSGLenTable[(int)CommonMSGList_Enum.MSG_LEN]];
+                // MSG_LEN stores the encoded byte length, not the character count. In UTF-16, "Hi"
                 // stores 4.
                 b1[0] = (byte)data.Length;
-                if (info[j].ContainsKey(0))
+                if (info[j].ContainsKey((byte)CommonMSGList_Enum.MSG_LEN))
                 {
-                    info[j].Remove(0);
+                    info[j].Remove((byte)CommonMSGList_Enum.MSG_LEN);
                 }
-                info[j].Add(0, b1);
+                info[j].Add((byte)CommonMSGList_Enum.MSG_LEN, b1);
             }
         }
 
@@ -198,16 +198,16 @@ namespace SerialTool
             byte[] msg = new byte[0];
             for (int i = 0; i < info.Count; i++)
             {
-                ret = info[i].TryGetValue(0, out b);
+                ret = info[i].TryGetValue((byte)CommonMSGList_Enum.MSG_LEN, out b);
                 if (ret)
                 {
-                    // If key 0 is absent, the length from the previous entry is reused.
+                    // If MSG_LEN is absent, the length from the previous entry is reused.
                     len_val = b[0];
                 }
                 // msg is resized to exactly len_val bytes so the decoded string has no trailing
                 // padding.
                 System.Array.Resize(ref msg, len_val);
-                ret = info[i].TryGetValue(1, out b);
+                ret = info[i].TryGetValue((byte)CommonMSGList_Enum.MSG_INFO, out b);
                 if (ret)
                 {
                     // Grid rows are added only when needed. Existing rows beyond info.Count are

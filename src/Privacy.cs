@@ -218,8 +218,7 @@ namespace SerialTool
 
         private void PrivacyList_ViewToSave(List<Dictionary<byte, byte[]>> info)
         {
-            // The list is rebuilt from the grid. Each entry has key 0 for the basic key, key 1 for
-            // ARC4 and key 2 for AES-256.
+            // The list is rebuilt from the grid. Each entry holds the basic, ARC4 and AES-256 keys.
             info.Clear();
             for (int j = 0; j < dataGridView1.Rows.Count; j++)
             {
@@ -228,7 +227,7 @@ namespace SerialTool
                     info.Add(new Dictionary<byte, byte[]>());
                 }
 
-                byte[] b = new byte[Cps.CommonPrivacyListLenTable[0]];
+                byte[] b = new byte[Cps.CommonPrivacyListLenTable[(int)CommonPrivacyList_Enum.PRIVACYLIST_BASIC]];
                 string addr = "";
                 if (dataGridView1.Rows[j].Cells[0].Value == null)
                 {
@@ -243,13 +242,13 @@ namespace SerialTool
                 // length comes from the digit count: 2, 5 and 32 bytes.
                 b = StrIDToBytes(addr, 4);
 
-                if (info[j].ContainsKey(0))
+                if (info[j].ContainsKey((byte)CommonPrivacyList_Enum.PRIVACYLIST_BASIC))
                 {
-                    info[j].Remove(0);
+                    info[j].Remove((byte)CommonPrivacyList_Enum.PRIVACYLIST_BASIC);
                 }
-                info[j].Add(0, b);
+                info[j].Add((byte)CommonPrivacyList_Enum.PRIVACYLIST_BASIC, b);
 
-                byte[] b1 = new byte[Cps.CommonPrivacyListLenTable[1]];
+                byte[] b1 = new byte[Cps.CommonPrivacyListLenTable[(int)CommonPrivacyList_Enum.PRIVACYLIST_ARC4]];
                 string sens = "";
                 if (dataGridView1.Rows[j].Cells[1].Value == null)
                 {
@@ -265,13 +264,13 @@ namespace SerialTool
                 b1 = StrIDToBytes(sens, 10);
                 
 
-                if (info[j].ContainsKey(1))
+                if (info[j].ContainsKey((byte)CommonPrivacyList_Enum.PRIVACYLIST_ARC4))
                 {
-                    info[j].Remove(1);
+                    info[j].Remove((byte)CommonPrivacyList_Enum.PRIVACYLIST_ARC4);
                 }
-                info[j].Add(1, b1);
+                info[j].Add((byte)CommonPrivacyList_Enum.PRIVACYLIST_ARC4, b1);
 
-                byte[] b2 = new byte[Cps.CommonPrivacyListLenTable[2]];
+                byte[] b2 = new byte[Cps.CommonPrivacyListLenTable[(int)CommonPrivacyList_Enum.PRIVACYLIST_AES256]];
                 string linerecv = "";
                 if (dataGridView1.Rows[j].Cells[2].Value == null)
                 {
@@ -284,11 +283,11 @@ namespace SerialTool
 
                 b2 = StrIDToBytes(linerecv, 64);
 
-                if (info[j].ContainsKey(2))
+                if (info[j].ContainsKey((byte)CommonPrivacyList_Enum.PRIVACYLIST_AES256))
                 {
-                    info[j].Remove(2);
+                    info[j].Remove((byte)CommonPrivacyList_Enum.PRIVACYLIST_AES256);
                 }
-                info[j].Add(2, b2);
+                info[j].Add((byte)CommonPrivacyList_Enum.PRIVACYLIST_AES256, b2);
 
 
             }
@@ -307,17 +306,17 @@ namespace SerialTool
                     dataGridView1.Rows.Add("");
                 }
 
-                ret = info[i].TryGetValue(0, out b);
+                ret = info[i].TryGetValue((byte)CommonPrivacyList_Enum.PRIVACYLIST_BASIC, out b);
                 if (ret)
                 {
                     dataGridView1.Rows[i].Cells[0].Value = BytesIDToString(b, 4);
                 }
-                ret = info[i].TryGetValue(1, out b);
+                ret = info[i].TryGetValue((byte)CommonPrivacyList_Enum.PRIVACYLIST_ARC4, out b);
                 if (ret)
                 {
                     dataGridView1.Rows[i].Cells[1].Value = BytesIDToString(b, 10);
                 }
-                ret = info[i].TryGetValue(2, out b);
+                ret = info[i].TryGetValue((byte)CommonPrivacyList_Enum.PRIVACYLIST_AES256, out b);
                 if (ret)
                 {
                     dataGridView1.Rows[i].Cells[2].Value = BytesIDToString(b, 64);
