@@ -894,41 +894,41 @@ namespace SerialTool
                 info.Remove((byte)OtherOperationTable.P_SLIENCE_CTRL);
             info.Add((byte)OtherOperationTable.P_SLIENCE_CTRL, view);
 
-            byte[] temp1 = new byte[Cps.CommonBaseInfoLenTable[(int)OtherOperationTable.P_LOWPWRSOUND_TIME]];
+            byte[] lowPwrSoundTime = new byte[Cps.CommonBaseInfoLenTable[(int)OtherOperationTable.P_LOWPWRSOUND_TIME]];
             // The cast to byte keeps the 0..120 range that Maximum allows, so no value is
             // truncated.
-            temp1[0] = (byte)basictone_lowpwrsoundtime.Value;
+            lowPwrSoundTime[0] = (byte)basictone_lowpwrsoundtime.Value;
             if (info.ContainsKey((byte)OtherOperationTable.P_LOWPWRSOUND_TIME))
                 info.Remove((byte)OtherOperationTable.P_LOWPWRSOUND_TIME);
-            info.Add((byte)OtherOperationTable.P_LOWPWRSOUND_TIME, temp1);
+            info.Add((byte)OtherOperationTable.P_LOWPWRSOUND_TIME, lowPwrSoundTime);
 
-            byte[] temp2 = new byte[Cps.CommonBaseInfoLenTable[(int)OtherOperationTable.P_UGSOUND_TIME]];
-            temp2[0] = (byte)basictone_ugsoundtime.Value;
+            byte[] ugSoundTime = new byte[Cps.CommonBaseInfoLenTable[(int)OtherOperationTable.P_UGSOUND_TIME]];
+            ugSoundTime[0] = (byte)basictone_ugsoundtime.Value;
             if (info.ContainsKey((byte)OtherOperationTable.P_UGSOUND_TIME))
                 info.Remove((byte)OtherOperationTable.P_UGSOUND_TIME);
-            info.Add((byte)OtherOperationTable.P_UGSOUND_TIME, temp2);
+            info.Add((byte)OtherOperationTable.P_UGSOUND_TIME, ugSoundTime);
 
-            byte[] view2 = new byte[Cps.CommonBaseInfoLenTable[(int)OtherOperationTable.P_LED_CTRL]];
-            view2[0] = 0x00;
-            view2[0] |= (byte)(basictone_txled_en.Checked ? 0x01 : 0x00);
-            view2[0] |= (byte)(basictone_rxled_en.Checked ? 0x02 : 0x00);
-            view2[0] |= (byte)(basictone_scanled_en.Checked ? 0x04 : 0x00);
-            view2[0] |= (byte)(basictone_chswitchled_en.Checked ? 0x08 : 0x00);
-            view2[0] |= (byte)(basictone_pwronled_en.Checked ? 0x10 : 0x00);
-            view2[0] |= (byte)(basictone_carrierled_en.Checked ? 0x20 : 0x00);
-            view2[0] |= (byte)(basictone_hangtimeled_en.Checked ? 0x40 : 0x00);
+            byte[] led = new byte[Cps.CommonBaseInfoLenTable[(int)OtherOperationTable.P_LED_CTRL]];
+            led[0] = 0x00;
+            led[0] |= (byte)(basictone_txled_en.Checked ? 0x01 : 0x00);
+            led[0] |= (byte)(basictone_rxled_en.Checked ? 0x02 : 0x00);
+            led[0] |= (byte)(basictone_scanled_en.Checked ? 0x04 : 0x00);
+            led[0] |= (byte)(basictone_chswitchled_en.Checked ? 0x08 : 0x00);
+            led[0] |= (byte)(basictone_pwronled_en.Checked ? 0x10 : 0x00);
+            led[0] |= (byte)(basictone_carrierled_en.Checked ? 0x20 : 0x00);
+            led[0] |= (byte)(basictone_hangtimeled_en.Checked ? 0x40 : 0x00);
             if (info.ContainsKey((byte)OtherOperationTable.P_LED_CTRL))
                 info.Remove((byte)OtherOperationTable.P_LED_CTRL);
-            info.Add((byte)OtherOperationTable.P_LED_CTRL, view2);
+            info.Add((byte)OtherOperationTable.P_LED_CTRL, led);
 
-            byte[] viewbl = new byte[Cps.CommonBaseInfoLenTable[(int)OtherOperationTable.P_BACKLIGHT]];
+            byte[] backlight = new byte[Cps.CommonBaseInfoLenTable[(int)OtherOperationTable.P_BACKLIGHT]];
             // SelectedIndex is -1 if nothing is selected, which casts to 0xFF. DataToView sets
             // index 0 first so there is always a selection once the page has been shown.
-            viewbl[0] = (byte)basictone_backlight_en.SelectedIndex;
-            viewbl[1] = (byte)basictone_backlight_times.Value;
+            backlight[0] = (byte)basictone_backlight_en.SelectedIndex;
+            backlight[1] = (byte)basictone_backlight_times.Value;
             if (info.ContainsKey((byte)OtherOperationTable.P_BACKLIGHT))
                 info.Remove((byte)OtherOperationTable.P_BACKLIGHT);
-            info.Add((byte)OtherOperationTable.P_BACKLIGHT, viewbl);
+            info.Add((byte)OtherOperationTable.P_BACKLIGHT, backlight);
         }
         /// <summary>
         /// 数据到界面

@@ -612,10 +612,10 @@ namespace SerialTool
         private void DebugDMRInfo_SaveToView(Dictionary<byte, byte[]> info)
         {
             byte[] data = new byte[0];
-            bool exit = false;
+            bool exists = false;
             //OOBE_HI, OOBE_LOW
-            exit = info.TryGetValue((int)DebugDig.OOBE_HI_LOW, out data);
-            if (exit)
+            exists = info.TryGetValue((int)DebugDig.OOBE_HI_LOW, out data);
+            if (exists)
             {
                 // Two bytes form a big-endian 16-bit value, e.g. {0x12, 0x34} gives 0x1234 = 4660.
                 // This fits the 65535 Maximum.
@@ -624,73 +624,73 @@ namespace SerialTool
             }
 
             //Digital gain of DMR_MOD table
-            exit = info.TryGetValue((int)DebugDig.Digital_DMR_MOD, out data);
-            if (exit)
+            exists = info.TryGetValue((int)DebugDig.Digital_DMR_MOD, out data);
+            if (exists)
             {
                 diggebug_digitalmodgain.Value = data[0] << 8 | data[1];
             }
 
             //Digital gain of DMR_DEMOD table
-            exit = info.TryGetValue((int)DebugDig.Digital_DMR_DEMOD, out data);
-            if (exit)
+            exists = info.TryGetValue((int)DebugDig.Digital_DMR_DEMOD, out data);
+            if (exists)
             {
                 diggebug_digitaldemodgain.Value = data[0] << 8 | data[1];
             }
 
             //Digital gain of analog_speek table
-            exit = info.TryGetValue((int)DebugDig.Digital_SPEEK, out data);
-            if (exit)
+            exists = info.TryGetValue((int)DebugDig.Digital_SPEEK, out data);
+            if (exists)
             {
                 diggebug_digitalspeekgain.Value = data[0] << 8 | data[1];
             }
             //Digital gain of analog_mic table
-            exit = info.TryGetValue((int)DebugDig.Digital_MIC, out data);
-            if (exit)
+            exists = info.TryGetValue((int)DebugDig.Digital_MIC, out data);
+            if (exists)
             {
                 diggebug_digitalmicgain.Value = data[0] << 8 | data[1];
             }
 
             //DMR Codeplug is closed, Codec : Codec_DMR_MOD_LEFT_GAIN
-            exit = info.TryGetValue((int)DebugDig.Codec_LEFT_GAIN, out data);
-            if (exit)
+            exists = info.TryGetValue((int)DebugDig.Codec_LEFT_GAIN, out data);
+            if (exists)
             {
                 // Codec gains are a single byte, so 0..255 arrives here.
                 diggebug_codecmodleftgain.Value = data[0];
             }
             //DMR Codeplug is closed, Codec : Codec_DMR_MOD_RIGHT_GAIN
-            exit = info.TryGetValue((int)DebugDig.Codec_RIGHT_GAIN, out data);
-            if (exit)
+            exists = info.TryGetValue((int)DebugDig.Codec_RIGHT_GAIN, out data);
+            if (exists)
             {
                 diggebug_codecmodrightgain.Value = data[0];
             }
             //DMR Codeplug is closed, Codec : Codec_DMR_DEMOD_GAIN
-            exit = info.TryGetValue((int)DebugDig.Codec_DEMOD_GAIN, out data);
-            if (exit)
+            exists = info.TryGetValue((int)DebugDig.Codec_DEMOD_GAIN, out data);
+            if (exists)
             {
                 diggebug_codecdemodgain.Value = data[0];
             }
             //DMR Codeplug is closed, Codec : Codec_SPEAK_GAIN
-            exit = info.TryGetValue((int)DebugDig.Codec_SPEAK_GAIN, out data);
-            if (exit)
+            exists = info.TryGetValue((int)DebugDig.Codec_SPEAK_GAIN, out data);
+            if (exists)
             {
                 diggebug_codecspeakgain.Value = data[0];
             }
             //DMR Codeplug is closed, Codec : Codec_MIC_GAIN
-            exit = info.TryGetValue((int)DebugDig.Codec_MIC_GAIN, out data);
-            if (exit)
+            exists = info.TryGetValue((int)DebugDig.Codec_MIC_GAIN, out data);
+            if (exists)
             {
                 diggebug_codecmicgain.Value = data[0];
             }
             //DMR Codeplug is closed, Codec : Codec_MIC_AGC_GAIN
-            exit = info.TryGetValue((int)DebugDig.Codec_MIC_AGC_GAIN, out data);
-            if (exit)
+            exists = info.TryGetValue((int)DebugDig.Codec_MIC_AGC_GAIN, out data);
+            if (exists)
             {
                 diggebug_codecmicagcgain.Value = data[0];
             }
 
             //RF Timing1
-            exit = info.TryGetValue((int)DebugDig.RF_TIMING, out data);
-            if (exit)
+            exists = info.TryGetValue((int)DebugDig.RF_TIMING, out data);
+            if (exists)
             {
                 // The RF_TIMING entry packs four big-endian 16-bit fields in order: offset,
                 // length, on offset, off offset. ViewToSave writes the same order back.
@@ -701,8 +701,8 @@ namespace SerialTool
             }
             
             //DMR verify bytes
-            exit = info.TryGetValue((int)DebugDig.DMR_VERIFY_NUM, out data);
-            if (exit)
+            exists = info.TryGetValue((int)DebugDig.DMR_VERIFY_NUM, out data);
+            if (exists)
             {
                 diggebug_dmrverifynum.Value = data[0];
             }

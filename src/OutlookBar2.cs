@@ -211,7 +211,7 @@ namespace SerialTool
             // The record is appended to the end of the data list, matching the position of the new
             // item, which has TabIndex equal to the old count.
             AddItemToData(item.Tag.ToString(), itemText);
-            ReflashContact(item.Tag.ToString());
+            RefreshContact(item.Tag.ToString());
         }
 
         private void DelHandle(object sender, EventArgs e)
@@ -357,7 +357,7 @@ namespace SerialTool
                     break;
             }
 
-            ReflashContact(band.Items[0].Tag.ToString());
+            RefreshContact(band.Items[0].Tag.ToString());
         }
 
         private void CopyHandle(object sender, EventArgs e)
@@ -408,7 +408,7 @@ namespace SerialTool
             Refresh();
 
             CopyItemToData(item2.Tag.ToString(), index, newItemText);
-            ReflashContact(item2.Tag.ToString());
+            RefreshContact(item2.Tag.ToString());
         }
 
         private void RenameHandle(object sender, EventArgs e)
@@ -510,7 +510,7 @@ namespace SerialTool
                         Cps.CommonScanList[index][(byte)ScanListParaIndex.NAME] = NameField(textarry);
                         break;
                 }
-                ReflashContact((string)band.Items[index].Tag);
+                RefreshContact((string)band.Items[index].Tag);
             }
         }
 
@@ -744,13 +744,13 @@ namespace SerialTool
 
 
         /// <summary>
-        /// The argument is a band type, not an item name. It refreshes the open editors that show
-        /// data of that type. For example, after a scan-list change, open digital and analog
-        /// channel editors reload so their scan-list references show the current entries.
+        /// Refreshes the open editors that show data related to the band type. For example, after a
+        /// scan-list change, open digital and analog channel editors reload so their scan-list
+        /// references show the current entries.
         /// </summary>
-        public void ReflashContact(string itemName)
+        public void RefreshContact(string type)
         {
-            switch (itemName)
+            switch (type)
             {
                 case "DigCh":
                 case "AnaCh":

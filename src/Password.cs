@@ -244,29 +244,29 @@ namespace SerialTool
         /// </summary>
         public byte[] CreatFWriteCmd(ParameterType ptype, byte ch_n, Dictionary<byte, byte[]> info, byte[] infolentabl)
         {
-            byte[] temp1 = new byte[0];
-            byte[] temp2 = new byte[0];
+            byte[] records = new byte[0];
+            byte[] value = new byte[0];
             byte[] cmd = new byte[0];
-            int protr;
-            int conti = 0;
+            int offset;
+            int id = 0;
             // Emits every id from 0 to infolentabl.Length - 1 in order, each as the id byte plus
             // exactly infolentabl[id] bytes. info must therefore hold every id with at least that
             // many bytes. Example: a table {2, 3} gives 2 + 3 + 4 = 9 bytes.
-            for (; conti < infolentabl.Length; conti++)
+            for (; id < infolentabl.Length; id++)
             {
-                info.TryGetValue((byte)conti, out temp2);
-                protr = temp1.Length;
-                int infolen = infolentabl[conti];
-                Array.Resize(ref temp1, infolen + protr + 1);
-                temp1[protr] = (byte)conti;
-                Array.Copy(temp2, 0, temp1, protr + 1, infolen);
-                protr = protr + infolen + 1;
+                info.TryGetValue((byte)id, out value);
+                offset = records.Length;
+                int infolen = infolentabl[id];
+                Array.Resize(ref records, infolen + offset + 1);
+                records[offset] = (byte)id;
+                Array.Copy(value, 0, records, offset + 1, infolen);
+                offset = offset + infolen + 1;
             }
             // The frame starts with the parameter type and ch_n, followed by the records.
-            Array.Resize(ref cmd, temp1.Length + 2);
+            Array.Resize(ref cmd, records.Length + 2);
             cmd[0] = (byte)ptype;
             cmd[1] = ch_n;
-            Array.Copy(temp1, 0, cmd, 2, temp1.Length);
+            Array.Copy(records, 0, cmd, 2, records.Length);
             return cmd;
         }
         private void button3_Click(object sender, EventArgs e)
@@ -320,7 +320,7 @@ namespace SerialTool
             if (old_password.Text == old)
             {
 
-                byte[] newcmd = new byte[0];
+                byte[] writeReply = new byte[0];
                 // The frame is filled by offset: length bytes at 3, 21 and 38, and characters from
                 // 4, 22 and 39. Any change to the template must move these offsets with it.
                 byte[] newdata = { 0xf0, 0x00,
@@ -349,11 +349,11 @@ namespace SerialTool
                 {
                     newdata[39 + i] = (byte)arr[i];
                 }
-                newcmd = _device.FW_WRITE(newdata);
+                writeReply = _device.FW_WRITE(newdata);
 
                 // Success requires reply byte 6 to be 0xfa and byte 7 to be 0. Anything else,
                 // including no reply or a shorter one, shows the COM error.
-                if (newcmd != null && newcmd.Length >= 8 && newcmd[6] == 0xfa && newcmd[7] == 0)
+                if (writeReply != null && writeReply.Length >= 8 && writeReply[6] == 0xfa && writeReply[7] == 0)
                 {
                     MessageBox.Show((string)MultiLanguage.multiStrings["密码修改成功"]);
                 }

@@ -115,8 +115,8 @@ namespace SerialTool
             this.Font = new System.Drawing.Font("Segoe UI Symbol", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "Privacy";
             this.Text = "PrivacyList";
-            this.Deactivate += new System.EventHandler(this.DigContact_Deactivate);
-            this.Shown += new System.EventHandler(this.DigContact_Shown);
+            this.Deactivate += new System.EventHandler(this.Privacy_Deactivate);
+            this.Shown += new System.EventHandler(this.Privacy_Shown);
             this.groupBox1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);

@@ -201,7 +201,7 @@ namespace SerialTool
             }
         }
 
-        private void RefleshContact()
+        private void RefreshContact()
         {
 
         }
@@ -228,19 +228,19 @@ namespace SerialTool
                 }
 
                 byte[] b = new byte[Cps.CommonPrivacyListLenTable[(int)CommonPrivacyList_Enum.PRIVACYLIST_BASIC]];
-                string addr = "";
+                string basicKey = "";
                 if (dataGridView1.Rows[j].Cells[0].Value == null)
                 {
-                    addr = "0001";
+                    basicKey = "0001";
                 }
                 else
                 {
-                    addr = dataGridView1.Rows[j].Cells[0].Value.ToString();
+                    basicKey = dataGridView1.Rows[j].Cells[0].Value.ToString();
                 }
 
                 // The result of StrIDToBytes replaces the array allocated above, so each stored
                 // length comes from the digit count: 2, 5 and 32 bytes.
-                b = StrIDToBytes(addr, 4);
+                b = StrIDToBytes(basicKey, 4);
 
                 if (info[j].ContainsKey((byte)CommonPrivacyList_Enum.PRIVACYLIST_BASIC))
                 {
@@ -249,19 +249,19 @@ namespace SerialTool
                 info[j].Add((byte)CommonPrivacyList_Enum.PRIVACYLIST_BASIC, b);
 
                 byte[] b1 = new byte[Cps.CommonPrivacyListLenTable[(int)CommonPrivacyList_Enum.PRIVACYLIST_ARC4]];
-                string sens = "";
+                string arc4Key = "";
                 if (dataGridView1.Rows[j].Cells[1].Value == null)
                 {
                     // This default has 8 digits. It is padded to 10 by StrIDToBytes, giving the
                     // same bytes as "0000000001".
-                    sens = "00000001";
+                    arc4Key = "00000001";
                 }
                 else
                 {
-                    sens = dataGridView1.Rows[j].Cells[1].Value.ToString();
+                    arc4Key = dataGridView1.Rows[j].Cells[1].Value.ToString();
                 }
 
-                b1 = StrIDToBytes(sens, 10);
+                b1 = StrIDToBytes(arc4Key, 10);
                 
 
                 if (info[j].ContainsKey((byte)CommonPrivacyList_Enum.PRIVACYLIST_ARC4))
@@ -271,17 +271,17 @@ namespace SerialTool
                 info[j].Add((byte)CommonPrivacyList_Enum.PRIVACYLIST_ARC4, b1);
 
                 byte[] b2 = new byte[Cps.CommonPrivacyListLenTable[(int)CommonPrivacyList_Enum.PRIVACYLIST_AES256]];
-                string linerecv = "";
+                string aes256Key = "";
                 if (dataGridView1.Rows[j].Cells[2].Value == null)
                 {
-                    linerecv = "0000000000000000000000000000000000000000000000000000000000000001";
+                    aes256Key = "0000000000000000000000000000000000000000000000000000000000000001";
                 }
                 else
                 {
-                    linerecv = dataGridView1.Rows[j].Cells[2].Value.ToString();
+                    aes256Key = dataGridView1.Rows[j].Cells[2].Value.ToString();
                 }
 
-                b2 = StrIDToBytes(linerecv, 64);
+                b2 = StrIDToBytes(aes256Key, 64);
 
                 if (info[j].ContainsKey((byte)CommonPrivacyList_Enum.PRIVACYLIST_AES256))
                 {
@@ -355,12 +355,12 @@ namespace SerialTool
             }
         }
 
-        private void DigContact_Shown(object sender, EventArgs e)
+        private void Privacy_Shown(object sender, EventArgs e)
         {
             DataToView();
         }
 
-        private void DigContact_Deactivate(object sender, EventArgs e)
+        private void Privacy_Deactivate(object sender, EventArgs e)
         {
             ViewToData();
         }
