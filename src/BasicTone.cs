@@ -800,21 +800,21 @@ namespace SerialTool
                 // the two methods must change together. Setting SelectedIndex here also fires
                 // SelectedIndexChanged, which enables or disables the tone checkboxes.
                 basictone_sliencectl.SelectedIndex = (view[0] & 0x01) > 0 ? 1 : 0;
-                basictone_indcall_sounden.Checked = (view[0] & 0x02) > 0 ? true : false;
-                basictone_groupcallsound_en.Checked = (view[0] & 0x04) > 0 ? true : false;
-                basictone_anacallsound_en.Checked = (view[0] & 0x08) > 0 ? true : false;
-                basictone_keysound_en.Checked = (view[0] & 0x10) > 0 ? true : false;
-                basictone_pwronsound_en.Checked = (view[0] & 0x20) > 0 ? true : false;
-                basictone_chshsound_en.Checked = (view[0] & 0x40) > 0 ? true : false;
-                basictone_trastoutsound_en.Checked = (view[0] & 0x80) > 0 ? true : false;
+                basictone_indcall_sounden.Checked = (view[0] & 0x02) > 0;
+                basictone_groupcallsound_en.Checked = (view[0] & 0x04) > 0;
+                basictone_anacallsound_en.Checked = (view[0] & 0x08) > 0;
+                basictone_keysound_en.Checked = (view[0] & 0x10) > 0;
+                basictone_pwronsound_en.Checked = (view[0] & 0x20) > 0;
+                basictone_chshsound_en.Checked = (view[0] & 0x40) > 0;
+                basictone_trastoutsound_en.Checked = (view[0] & 0x80) > 0;
 
                 // Byte 1 masks are not in on-screen order: 0x02 is SMS sent, 0x04 is SMS received,
                 // 0x08 is SMS send failure. These must match the masks in RadioTone_ViewToSave.
-                basictone_lowpwrsound_en.Checked = (view[1] & 0x01) > 0 ? true : false;
-                basictone_smsgtxoksound_en.Checked = (view[1] & 0x02) > 0 ? true : false;
-                basictone_smsgtxfailsound_en.Checked = (view[1] & 0x08) > 0 ? true : false;
-                basictone_smsgrxoksound_en.Checked = (view[1] & 0x04) > 0 ? true : false;
-                basictone_callendsound_en.Checked = (view[1] & 0x10) > 0 ? true : false;
+                basictone_lowpwrsound_en.Checked = (view[1] & 0x01) > 0;
+                basictone_smsgtxoksound_en.Checked = (view[1] & 0x02) > 0;
+                basictone_smsgtxfailsound_en.Checked = (view[1] & 0x08) > 0;
+                basictone_smsgrxoksound_en.Checked = (view[1] & 0x04) > 0;
+                basictone_callendsound_en.Checked = (view[1] & 0x10) > 0;
             }
 
             result = info.TryGetValue((byte)OtherOperationTable.P_LOWPWRSOUND_TIME, out view);
@@ -833,13 +833,13 @@ namespace SerialTool
             result = info.TryGetValue((byte)OtherOperationTable.P_LED_CTRL, out view);
             if (result)
             {
-                basictone_txled_en.Checked = (view[0] & 0x01) > 0 ? true : false;
-                basictone_rxled_en.Checked = (view[0] & 0x02) > 0 ? true : false;
-                basictone_scanled_en.Checked = (view[0] & 0x04) > 0 ? true : false;
-                basictone_chswitchled_en.Checked = (view[0] & 0x08) > 0 ? true : false;
-                basictone_pwronled_en.Checked = (view[0] & 0x10) > 0 ? true : false;
-                basictone_carrierled_en.Checked = (view[0] & 0x20) > 0 ? true : false;
-                basictone_hangtimeled_en.Checked = (view[0] & 0x40) > 0 ? true : false;
+                basictone_txled_en.Checked = (view[0] & 0x01) > 0;
+                basictone_rxled_en.Checked = (view[0] & 0x02) > 0;
+                basictone_scanled_en.Checked = (view[0] & 0x04) > 0;
+                basictone_chswitchled_en.Checked = (view[0] & 0x08) > 0;
+                basictone_pwronled_en.Checked = (view[0] & 0x10) > 0;
+                basictone_carrierled_en.Checked = (view[0] & 0x20) > 0;
+                basictone_hangtimeled_en.Checked = (view[0] & 0x40) > 0;
             }
             result = info.TryGetValue((byte)OtherOperationTable.P_BACKLIGHT, out view);
             if (result)

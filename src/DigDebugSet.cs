@@ -847,7 +847,7 @@ namespace SerialTool
             //DMR verify bytes
             byte[] DMRVerify_options = new byte[Cps.DebugDMRInfoLenTable[(int)DebugDig.DMR_VERIFY_NUM]];
             // The verify count is limited to 0..255 by its Maximum, so the cast loses nothing.
-            DMRVerify_options[0] = (byte)((int)diggebug_dmrverifynum.Value);
+            DMRVerify_options[0] = (byte)diggebug_dmrverifynum.Value;
             if (info.ContainsKey((int)DebugDig.DMR_VERIFY_NUM))
             {
                 info.Remove((int)DebugDig.DMR_VERIFY_NUM);

@@ -170,8 +170,7 @@ namespace SerialTool
                 // The text field has the fixed length of MSG_INFO and is zero-padded past
                 // the encoded bytes. Text that encodes longer than the field throws here.
                 byte[] b = new byte[Cps.CommonMSGLenTable[(int)CommonMSGList_Enum.MSG_INFO]];
-                int i = 0;
-                for ( ; i < data.Length; i++) b[i] = data[i];
+                for (int i = 0; i < data.Length; i++) b[i] = data[i];
                 if (info[j].ContainsKey((byte)CommonMSGList_Enum.MSG_INFO))
                 {
                     info[j].Remove((byte)CommonMSGList_Enum.MSG_INFO);

@@ -157,7 +157,7 @@ namespace SerialTool
                     // channel limit. Otherwise digital, analog and misc channels together must
                     // stay below channel_max_leng. GetBandIndex returns -1 when no band has a
                     // given tag, so all three bands must exist.
-                    if ((((OutlookBarBand)Bands[digIndex]).Items.Count + ((OutlookBarBand)Bands[analogIndex]).Items.Count) >= Cps.channel_max_leng)
+                    if ((Bands[digIndex].Items.Count + Bands[analogIndex].Items.Count) >= Cps.channel_max_leng)
                     {
                         MessageBox.Show(MultiLanguage.multiStrings["已经达到最大长度限制了"].ToString());
                         return true;
@@ -165,7 +165,7 @@ namespace SerialTool
                 }
                 else
                 {
-                    if ((((OutlookBarBand)Bands[digIndex]).Items.Count + ((OutlookBarBand)Bands[analogIndex]).Items.Count + ((OutlookBarBand)Bands[miscIndex]).Items.Count) >= Cps.channel_max_leng)
+                    if ((Bands[digIndex].Items.Count + Bands[analogIndex].Items.Count + Bands[miscIndex].Items.Count) >= Cps.channel_max_leng)
                     {
                         MessageBox.Show(MultiLanguage.multiStrings["已经达到最大长度限制了"].ToString());
                         return true;
@@ -238,10 +238,10 @@ namespace SerialTool
             for (int i = 0; i < band.Items.Count; i++)
             {
                 band.Items[i].TabIndex = i;
-                if (LeftBar.frms.ContainsKey(band.Items[i].Name) && !((DockContent)LeftBar.frms[band.Items[i].Name]).IsDisposed)
+                if (LeftBar.frms.ContainsKey(band.Items[i].Name) && !LeftBar.frms[band.Items[i].Name].IsDisposed)
                 {
-                    ((DockContent)LeftBar.frms[band.Items[i].Name]).ToolTipText = i.ToString();
-                    ((DockContent)LeftBar.frms[band.Items[i].Name]).Refresh();
+                    LeftBar.frms[band.Items[i].Name].ToolTipText = i.ToString();
+                    LeftBar.frms[band.Items[i].Name].Refresh();
                 }
             }
 
@@ -434,9 +434,6 @@ namespace SerialTool
                 switch ((string)band.Items[index].Tag)
                 {
                     case "DigCh":
-                        // This buffer is replaced by the encoded text on the next line, and
-                        // NameField stores it in the length-prefixed layout of add and copy.
-                        textarry = new byte[(int)Cps.DigChParaLenTable[(byte)DigChParaIndex.CHANNELNAME]];
                         if (Cps.CODE_TYPE)
                         {
                             textarry = Encoding.Unicode.GetBytes(newText);
@@ -448,7 +445,6 @@ namespace SerialTool
                         Cps.RadioDigChInfoList[index][(byte)DigChParaIndex.CHANNELNAME] = NameField(textarry);
                         break;
                     case "AnaCh":
-                        textarry = new byte[(int)Cps.AnalogChParaLenTable[(byte)AnalogChParaIndex.CHANNELNAME]];
                         if (Cps.CODE_TYPE)
                         {
                             textarry = Encoding.Unicode.GetBytes(newText);
@@ -460,7 +456,6 @@ namespace SerialTool
                         Cps.RadioAnalogChInfoList[index][(byte)AnalogChParaIndex.CHANNELNAME] = NameField(textarry);
                         break;
                     case "MiscCh":
-                        textarry = new byte[(int)Cps.MiscChParaLenTable[(byte)MiscChParaIndex.CHANNELNAME]];
                         if (Cps.CODE_TYPE)
                         {
                             textarry = Encoding.Unicode.GetBytes(newText);
@@ -472,9 +467,6 @@ namespace SerialTool
                         Cps.RadioMiscChInfoList[index][(byte)MiscChParaIndex.CHANNELNAME] = NameField(textarry);
                         break;
                     case "Zone":
-                        // Zones size their placeholder from the analog channel-name length. It is
-                        // discarded either way once the encoded text replaces it.
-                        textarry = new byte[(int)Cps.AnalogChParaLenTable[(byte)AnalogChParaIndex.CHANNELNAME]];
                         if (Cps.CODE_TYPE)
                         {
                             textarry = Encoding.Unicode.GetBytes(newText);
@@ -486,7 +478,6 @@ namespace SerialTool
                         Cps.CommonZoneList[index][(byte)ZoneParaIndex.ZONENAME] = NameField(textarry);
                         break;
                     case "ReceiveGroup":
-                        textarry = new byte[(int)Cps.CommonRxGroupListLenTable[(byte)RxGroupListParaIndex.NAME]];
                         if (Cps.CODE_TYPE)
                         {
                             textarry = Encoding.Unicode.GetBytes(newText);
@@ -498,7 +489,6 @@ namespace SerialTool
                         Cps.CommonRxGroupList[index][(byte)RxGroupListParaIndex.NAME] = NameField(textarry);
                         break;
                     case "ScanGroup":
-                        textarry = new byte[(int)Cps.CommonScanListLenTable[(byte)ScanListParaIndex.NAME]];
                         if (Cps.CODE_TYPE)
                         {
                             textarry = Encoding.Unicode.GetBytes(newText);
@@ -616,17 +606,10 @@ namespace SerialTool
 
                         foreach (byte key in Cps.RadioDigChInfoList[itemindex].Keys)
                         {
-                            byte k;
-
-                            k = key;
-
-                            Cps.RadioDigChInfoList[Cps.RadioDigChInfoList.Count - 1].Remove(k);
-
+                            Cps.RadioDigChInfoList[Cps.RadioDigChInfoList.Count - 1].Remove(key);
                             // Each value is cloned so the copy does not share byte arrays with the
                             // source. Editing one record therefore cannot change the other.
-                            object obj = Cps.RadioDigChInfoList[itemindex][k].Clone();
-
-                            Cps.RadioDigChInfoList[Cps.RadioDigChInfoList.Count - 1].Add(k, (byte[])obj);
+                            Cps.RadioDigChInfoList[Cps.RadioDigChInfoList.Count - 1].Add(key, (byte[])Cps.RadioDigChInfoList[itemindex][key].Clone());
                         }
                         // After all fields are copied, the source's name is replaced with the
                         // newly built name bytes.
@@ -641,15 +624,8 @@ namespace SerialTool
 
                         foreach (byte key in Cps.RadioAnalogChInfoList[itemindex].Keys)
                         {
-                            byte k;
-
-                            k = key;
-
-                            Cps.RadioAnalogChInfoList[Cps.RadioAnalogChInfoList.Count - 1].Remove(k);
-
-                            object obj = Cps.RadioAnalogChInfoList[itemindex][k].Clone();
-
-                            Cps.RadioAnalogChInfoList[Cps.RadioAnalogChInfoList.Count - 1].Add(k, (byte[])obj);
+                            Cps.RadioAnalogChInfoList[Cps.RadioAnalogChInfoList.Count - 1].Remove(key);
+                            Cps.RadioAnalogChInfoList[Cps.RadioAnalogChInfoList.Count - 1].Add(key, (byte[])Cps.RadioAnalogChInfoList[itemindex][key].Clone());
                         }
                         Cps.RadioAnalogChInfoList[Cps.RadioAnalogChInfoList.Count - 1].Remove((byte)AnalogChParaIndex.CHANNELNAME);
                         Cps.RadioAnalogChInfoList[Cps.RadioAnalogChInfoList.Count - 1].Add((byte)AnalogChParaIndex.CHANNELNAME, bytes);
@@ -662,15 +638,8 @@ namespace SerialTool
 
                         foreach (byte key in Cps.RadioMiscChInfoList[itemindex].Keys)
                         {
-                            byte k;
-
-                            k = key;
-
-                            Cps.RadioMiscChInfoList[Cps.RadioMiscChInfoList.Count - 1].Remove(k);
-
-                            object obj = Cps.RadioMiscChInfoList[itemindex][k].Clone();
-
-                            Cps.RadioMiscChInfoList[Cps.RadioMiscChInfoList.Count - 1].Add(k, (byte[])obj);
+                            Cps.RadioMiscChInfoList[Cps.RadioMiscChInfoList.Count - 1].Remove(key);
+                            Cps.RadioMiscChInfoList[Cps.RadioMiscChInfoList.Count - 1].Add(key, (byte[])Cps.RadioMiscChInfoList[itemindex][key].Clone());
                         }
                         Cps.RadioMiscChInfoList[Cps.RadioMiscChInfoList.Count - 1].Remove((byte)MiscChParaIndex.CHANNELNAME);
                         Cps.RadioMiscChInfoList[Cps.RadioMiscChInfoList.Count - 1].Add((byte)MiscChParaIndex.CHANNELNAME, bytes);
@@ -683,15 +652,8 @@ namespace SerialTool
 
                         foreach (byte key in Cps.CommonZoneList[itemindex].Keys)
                         {
-                            byte k;
-
-                            k = key;
-
-                            Cps.CommonZoneList[Cps.CommonZoneList.Count - 1].Remove(k);
-
-                            object obj = Cps.CommonZoneList[itemindex][k].Clone();
-
-                            Cps.CommonZoneList[Cps.CommonZoneList.Count - 1].Add(k, (byte[])obj);
+                            Cps.CommonZoneList[Cps.CommonZoneList.Count - 1].Remove(key);
+                            Cps.CommonZoneList[Cps.CommonZoneList.Count - 1].Add(key, (byte[])Cps.CommonZoneList[itemindex][key].Clone());
                         }
                         Cps.CommonZoneList[Cps.CommonZoneList.Count - 1].Remove((byte)ZoneParaIndex.ZONENAME);
                         Cps.CommonZoneList[Cps.CommonZoneList.Count - 1].Add((byte)ZoneParaIndex.ZONENAME, bytes);
@@ -704,15 +666,8 @@ namespace SerialTool
 
                         foreach (byte key in Cps.CommonRxGroupList[itemindex].Keys)
                         {
-                            byte k;
-
-                            k = key;
-
-                            Cps.CommonRxGroupList[Cps.CommonRxGroupList.Count - 1].Remove(k);
-
-                            object obj = Cps.CommonRxGroupList[itemindex][k].Clone();
-
-                            Cps.CommonRxGroupList[Cps.CommonRxGroupList.Count - 1].Add(k, (byte[])obj);
+                            Cps.CommonRxGroupList[Cps.CommonRxGroupList.Count - 1].Remove(key);
+                            Cps.CommonRxGroupList[Cps.CommonRxGroupList.Count - 1].Add(key, (byte[])Cps.CommonRxGroupList[itemindex][key].Clone());
                         }
                         Cps.CommonRxGroupList[Cps.CommonRxGroupList.Count - 1].Remove((byte)RxGroupListParaIndex.NAME);
                         Cps.CommonRxGroupList[Cps.CommonRxGroupList.Count - 1].Add((byte)RxGroupListParaIndex.NAME, bytes);
@@ -725,15 +680,8 @@ namespace SerialTool
 
                         foreach (byte key in Cps.CommonScanList[itemindex].Keys)
                         {
-                            byte k;
-
-                            k = key;
-
-                            Cps.CommonScanList[Cps.CommonScanList.Count - 1].Remove(k);
-
-                            object obj = Cps.CommonScanList[itemindex][k].Clone();
-
-                            Cps.CommonScanList[Cps.CommonScanList.Count - 1].Add(k, (byte[])obj);
+                            Cps.CommonScanList[Cps.CommonScanList.Count - 1].Remove(key);
+                            Cps.CommonScanList[Cps.CommonScanList.Count - 1].Add(key, (byte[])Cps.CommonScanList[itemindex][key].Clone());
                         }
                         Cps.CommonScanList[Cps.CommonScanList.Count - 1].Remove((byte)ScanListParaIndex.NAME);
                         Cps.CommonScanList[Cps.CommonScanList.Count - 1].Add((byte)ScanListParaIndex.NAME, bytes);

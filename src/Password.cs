@@ -220,21 +220,20 @@ namespace SerialTool
                     ret = false;
                     break;
                 }
-                int len = (int)infolentabl[data[ptr]];
+                int len = infolentabl[data[ptr]];
                 byte[] tmp = new byte[len];
-                int len2 = len;
-                if (data.Length < ptr + 1 + len2)
+                if (data.Length < ptr + 1 + len)
                 {
                     ret = false;
                     break;
                 }
-                Array.Copy(data, ptr + 1, tmp, 0, len2);
+                Array.Copy(data, ptr + 1, tmp, 0, len);
                 if (info.ContainsKey(data[ptr]))
                 {
                     info.Remove(data[ptr]);
                 }
                 info.Add(data[ptr], tmp);
-                ptr = ptr + (int)len2 + 1;
+                ptr = ptr + len + 1;
             }
             return ret;
         }
@@ -260,7 +259,6 @@ namespace SerialTool
                 Array.Resize(ref records, infolen + offset + 1);
                 records[offset] = (byte)id;
                 Array.Copy(value, 0, records, offset + 1, infolen);
-                offset = offset + infolen + 1;
             }
             // The frame starts with the parameter type and ch_n, followed by the records.
             Array.Resize(ref cmd, records.Length + 2);
@@ -320,7 +318,6 @@ namespace SerialTool
             if (old_password.Text == old)
             {
 
-                byte[] writeReply = new byte[0];
                 // The frame is filled by offset: length bytes at 3, 21 and 38, and characters from
                 // 4, 22 and 39. Any change to the template must move these offsets with it.
                 byte[] newdata = { 0xf0, 0x00,
@@ -349,7 +346,7 @@ namespace SerialTool
                 {
                     newdata[39 + i] = (byte)arr[i];
                 }
-                writeReply = _device.FW_WRITE(newdata);
+                byte[] writeReply = _device.FW_WRITE(newdata);
 
                 // Success requires reply byte 6 to be 0xfa and byte 7 to be 0. Anything else,
                 // including no reply or a shorter one, shows the COM error.

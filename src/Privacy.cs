@@ -50,9 +50,8 @@ namespace SerialTool
         /// </summary>
         public string BytesIDToString(byte[] id, int stringlen)
         {
-            string tmpid = "";
             if (id.Length < 2)
-                return tmpid;
+                return "";
             char[] charr = new char[stringlen];
 
             for (int i = 0; i < stringlen/2; i++)
@@ -60,8 +59,7 @@ namespace SerialTool
                 charr[2 * i] = BCDToChar(false, id[i]);
                 charr[2 * i + 1] = BCDToChar(true, id[i]);
             }
-            tmpid =new string(charr);
-            return tmpid;
+            return new string(charr);
 
         }
 
@@ -174,7 +172,6 @@ namespace SerialTool
             {
                 return;
             }
-            int s = dataGridView1.CurrentRow.Index;
             dataGridView1.Rows.RemoveAt(dataGridView1.CurrentRow.Index);
             setRowHead();
 
@@ -227,7 +224,6 @@ namespace SerialTool
                     info.Add(new Dictionary<byte, byte[]>());
                 }
 
-                byte[] b = new byte[Cps.CommonPrivacyListLenTable[(int)CommonPrivacyList_Enum.PRIVACYLIST_BASIC]];
                 string basicKey = "";
                 if (dataGridView1.Rows[j].Cells[0].Value == null)
                 {
@@ -238,9 +234,8 @@ namespace SerialTool
                     basicKey = dataGridView1.Rows[j].Cells[0].Value.ToString();
                 }
 
-                // The result of StrIDToBytes replaces the array allocated above, so each stored
-                // length comes from the digit count: 2, 5 and 32 bytes.
-                b = StrIDToBytes(basicKey, 4);
+                // Each stored length comes from the digit count: 2, 5 and 32 bytes.
+                byte[] b = StrIDToBytes(basicKey, 4);
 
                 if (info[j].ContainsKey((byte)CommonPrivacyList_Enum.PRIVACYLIST_BASIC))
                 {
@@ -248,7 +243,6 @@ namespace SerialTool
                 }
                 info[j].Add((byte)CommonPrivacyList_Enum.PRIVACYLIST_BASIC, b);
 
-                byte[] b1 = new byte[Cps.CommonPrivacyListLenTable[(int)CommonPrivacyList_Enum.PRIVACYLIST_ARC4]];
                 string arc4Key = "";
                 if (dataGridView1.Rows[j].Cells[1].Value == null)
                 {
@@ -261,7 +255,7 @@ namespace SerialTool
                     arc4Key = dataGridView1.Rows[j].Cells[1].Value.ToString();
                 }
 
-                b1 = StrIDToBytes(arc4Key, 10);
+                byte[] b1 = StrIDToBytes(arc4Key, 10);
                 
 
                 if (info[j].ContainsKey((byte)CommonPrivacyList_Enum.PRIVACYLIST_ARC4))
@@ -270,7 +264,6 @@ namespace SerialTool
                 }
                 info[j].Add((byte)CommonPrivacyList_Enum.PRIVACYLIST_ARC4, b1);
 
-                byte[] b2 = new byte[Cps.CommonPrivacyListLenTable[(int)CommonPrivacyList_Enum.PRIVACYLIST_AES256]];
                 string aes256Key = "";
                 if (dataGridView1.Rows[j].Cells[2].Value == null)
                 {
@@ -281,7 +274,7 @@ namespace SerialTool
                     aes256Key = dataGridView1.Rows[j].Cells[2].Value.ToString();
                 }
 
-                b2 = StrIDToBytes(aes256Key, 64);
+                byte[] b2 = StrIDToBytes(aes256Key, 64);
 
                 if (info[j].ContainsKey((byte)CommonPrivacyList_Enum.PRIVACYLIST_AES256))
                 {
