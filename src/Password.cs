@@ -246,15 +246,13 @@ namespace SerialTool
             byte[] records = new byte[0];
             byte[] value = new byte[0];
             byte[] cmd = new byte[0];
-            int offset;
-            int id = 0;
             // Emits every id from 0 to infolentabl.Length - 1 in order, each as the id byte plus
             // exactly infolentabl[id] bytes. info must therefore hold every id with at least that
             // many bytes. Example: a table {2, 3} gives 2 + 3 + 4 = 9 bytes.
-            for (; id < infolentabl.Length; id++)
+            for (int id = 0; id < infolentabl.Length; id++)
             {
                 info.TryGetValue((byte)id, out value);
-                offset = records.Length;
+                int offset = records.Length;
                 int infolen = infolentabl[id];
                 Array.Resize(ref records, infolen + offset + 1);
                 records[offset] = (byte)id;
